@@ -1,0 +1,16 @@
+namespace GetInstallFolder
+{
+	using System;
+	using System.Windows.Forms;
+
+
+	static class Program
+	{
+		[STAThread]
+		static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.Run(new Form1());
+		}
+	}
+}
