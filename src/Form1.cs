@@ -10,7 +10,7 @@ namespace GetInstallFolder
 
 	public class Form1 : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.Button buttonbuttonGetFolder;
+		private System.Windows.Forms.Button buttonGetFolder;
 		private System.Windows.Forms.Label label_GetFolder;
 		/// <summary>
 		/// Required designer variable.
@@ -48,19 +48,19 @@ namespace GetInstallFolder
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.buttonbuttonGetFolder = new System.Windows.Forms.Button();
+			this.buttonGetFolder = new System.Windows.Forms.Button();
 			this.label_GetFolder = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 
-			// buttonbuttonGetFolder
+			// buttonGetFolder
 			// 
-			this.buttonbuttonGetFolder.Location = new System.Drawing.Point(82, 33);
-			this.buttonbuttonGetFolder.Name = "buttonbuttonGetFolder";
-			this.buttonbuttonGetFolder.Size = new System.Drawing.Size(99, 26);
-			this.buttonbuttonGetFolder.TabIndex = 0;
-			this.buttonbuttonGetFolder.Text = "OK";
-			this.buttonbuttonGetFolder.UseVisualStyleBackColor = true;
-			this.buttonbuttonGetFolder.Click += new System.EventHandler(this.buttonbuttonGetFolder_Click);
+			this.buttonGetFolder.Location = new System.Drawing.Point(82, 33);
+			this.buttonGetFolder.Name = "buttonGetFolder";
+			this.buttonGetFolder.Size = new System.Drawing.Size(99, 26);
+			this.buttonGetFolder.TabIndex = 0;
+			this.buttonGetFolder.Text = "OK";
+			this.buttonGetFolder.UseVisualStyleBackColor = true;
+			this.buttonGetFolder.Click += new System.EventHandler(this.buttonGetFolder_Click);
 			// 
 			// label_GetFolder
 			// 
@@ -78,7 +78,7 @@ namespace GetInstallFolder
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(255, 73);
 			this.Controls.Add(this.label_GetFolder);
-			this.Controls.Add(this.buttonbuttonGetFolder);
+			this.Controls.Add(this.buttonGetFolder);
 			this.Name = "Form1";
 			this.Text = "Folder取得";
 			this.ResumeLayout(false);
@@ -93,7 +93,7 @@ namespace GetInstallFolder
 		}
 
 
-		private void buttonbuttonGetFolder_Click(object sender, System.EventArgs e)
+		private void buttonGetFolder_Click(object sender, System.EventArgs e)
 		{
 			// ApplicationData is the roaming per-user folder.
 			string root = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);

@@ -19,7 +19,7 @@ namespace GetInstallFolder.Tests
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
 			Form1 form = new Form1();
 			form.Show();
-			Button ok = (Button)form.Controls["buttonbuttonGetFolder"];
+			Button ok = (Button)form.Controls["buttonGetFolder"];
 
 			List<string> boxes = Click(ok);
 			Assert.Single(boxes);
